@@ -23,11 +23,8 @@ internal sealed class Module1
             for (double initial_sieve = 2; initial_sieve <= root_max; initial_sieve++)
                 if (boolean_list[checked((int)Math.Round(initial_sieve))])
                 {
-                    double first_value = Math.Pow(initial_sieve, 2d);
-                    double second_value = Prime_Max_Value;
-                    double third_value = loop_counter * initial_sieve;
-                    var fourth_value = third_value >= 0d;
-                    for (var cross_off_variable = first_value; fourth_value ? cross_off_variable <= second_value : cross_off_variable >= second_value; cross_off_variable += third_value)
+                    double step = loop_counter * initial_sieve;
+                    for (var cross_off_variable = Math.Pow(initial_sieve, 2d); cross_off_variable <= Prime_Max_Value; cross_off_variable += step)
                     {
                         boolean_list[checked((int)Math.Round(cross_off_variable))] = false;
                         loop_counter++;
